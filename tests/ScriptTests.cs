@@ -1,6 +1,7 @@
 using System.Linq;
 using Microsoft.VisualStudio.TestTools.UnitTesting;
 using UnityEngine;
+using static UnityEngine.GameObject;
 
 [TestClass]
 public class ScriptTests
@@ -10,9 +11,7 @@ public class ScriptTests
 		typeof (ScriptTests).Assembly.EntryPoint.Invoke (null, new object[] { new string[0] });
 	}
 
-	static GameObject One (string tag) => GameObject.FindWithTag (tag);
-
-	static GameObject[] All (string tag) => GameObject.scene.Where (o => o.tag == tag).ToArray ();
+	static GameObject[] All (string tag) => scene.Where (o => o.tag == tag).ToArray ();
 
 	[TestMethod]
 	public void MoverFliesAlongItsFacingAtItsSpeed ()
@@ -24,27 +23,27 @@ public class ScriptTests
 	[TestMethod]
 	public void RandomRotationTumblesNoFasterThanTumble ()
 	{
-		var spin = One ("Asteroid").rigidbody.angularVelocity.Length ();
+		var spin = FindWithTag ("Asteroid").rigidbody.angularVelocity.Length ();
 		Assert.IsTrue (spin > 0 && spin <= 5);
 	}
 
 	[TestMethod]
 	public void WeaponControllerFiresEveryFireRate ()
 	{
-		Assert.AreEqual (5, One ("Player").audio.plays);
+		Assert.AreEqual (5, FindWithTag ("Player").audio.plays);
 	}
 
 	[TestMethod]
 	public void WeaponControllerSpiderFiresFromEachSpawn ()
 	{
-		Assert.AreEqual (9, One ("Spider").audio.plays);
-		Assert.AreEqual (9, One ("Spider").animation.plays);
+		Assert.AreEqual (9, FindWithTag ("Spider").audio.plays);
+		Assert.AreEqual (9, FindWithTag ("Spider").animation.plays);
 	}
 
 	[TestMethod]
 	public void WeaponControllerTurtleFiresMissilesFromSpawnsOneToFour ()
 	{
 		CollectionAssert.AreEqual (new float[] { 1, 2, 3, 4 }, All ("Missile").Select (o => o.transform.position.X).ToArray ());
-		Assert.AreEqual ("Attack", One ("Turtle").animation.clip);
+		Assert.AreEqual ("Attack", FindWithTag ("Turtle").animation.clip);
 	}
 }
