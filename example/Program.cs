@@ -6,7 +6,7 @@ using UnityEngine;
 var bolt = new GameObject ("Bolt", new Mover { speed = 20 });
 var missile = new GameObject ("Missile", new Mover { speed = 10 });
 var spawns = new Transform[5];
-for (int i = 0; i < 5; i++)
+for (int i = 0; i < spawns.Length; i++)
 	spawns[i] = new Transform { position = new Vector3 (i, 0, 0), rotation = Quaternion.CreateFromYawPitchRoll (i - 2, 0, 0) };
 MonoBehaviour.playTime = 1;
 void Play (string tag, MonoBehaviour script) => MonoBehaviour.Instantiate (new GameObject (tag, script), Vector3.Zero, Quaternion.Identity);
